@@ -201,7 +201,7 @@ namespace QQGroup.AppMain
             Time.Sleep(200);
             // The raw response text is later shown as is on btn_dbVer; a null or empty result
             // falls back to the placeholder.
-            dbVerStr = NetWork.GetUrlText("http://api.vendor-api.example/dbVer.php", Encoding.UTF8);
+            dbVerStr = NetWork.GetUrlText(Variable.OEM.GetStr("serverurl") + "dbVer.php", Encoding.UTF8);
             Form_LoadTip.SetForm("获取最新数据版本完成");
         }
 
@@ -300,6 +300,10 @@ namespace QQGroup.AppMain
         {
             Form_LoadTip.SetForm("准备加载主窗体");
             Time.Sleep(200);
+
+            // The loops reach the form through InvokeRequired, which needs its window made on this
+            // thread first; WebBrowser.Navigate makes it on Windows, Mono's does not.
+            CreateHandle();
 
             Thread newThread = new Thread(new ThreadStart(CheckOnline));
             newThread.IsBackground = true;
