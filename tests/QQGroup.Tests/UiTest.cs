@@ -88,7 +88,12 @@ namespace QQGroup.Tests
         protected static T Field<T>(string name, object owner = null)
         {
             owner = owner ?? Main;
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         protected static void SetField(string name, object value)
@@ -211,7 +216,11 @@ namespace QQGroup.Tests
                     if (error != null)
                     {
                         // Again on every tick: a failure during start-up comes before the main
-                        // window's message loop.
+                        // window's message loop, and dialogs keep loops of their own.
+                        foreach (Form form in Application.OpenForms.OfType<Form>().Where((form) => form.Modal).ToList())
+                        {
+                            form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.Cancel));
+                        }
                         Application.Exit();
                         return;
                     }
@@ -219,7 +228,7 @@ namespace QQGroup.Tests
                     {
                         if (index < script.Count && DateTime.Now - since > TimeSpan.FromSeconds(30))
                         {
-                            throw new TimeoutException("Step " + index + " waited too long. Messages: " + string.Join(" | ", Messages) + " Windows: " + string.Join(" | ", Application.OpenForms.OfType<Form>().Select((form) => form.Text + " " + BoxText(form))));
+                            throw new TimeoutException("Step " + index + " waited too long. Messages: " + string.Join(" | ", Messages) + " Windows: " + string.Join(" | ", Application.OpenForms.OfType<Form>().Select((form) => form.GetType().Name + " " + form.Text + " " + BoxText(form))));
                         }
                         if (index < script.Count && script[index].Ready())
                         {
@@ -258,7 +267,7 @@ namespace QQGroup.Tests
                 timer.Dispose();
                 done.Set();
             });
-            Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)), "The program did not end.");
+            Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), "The program did not end. " + error?.Message);
             if (error != null)
             {
                 throw error;
