@@ -198,11 +198,7 @@ namespace QQGroup.Tests
             string members = Path.Combine(DataDir, "members.txt");
             Run(Paid,
                 Loaded(),
-                Do(() =>
-                {
-                    Field<TextBox>("Group_txt_KeyWord").Text = "网络游戏";
-                    Click("Group_btn_StartSearch");
-                }),
+                Search("网络游戏"),
                 Answer("提取群 3 个"),
                 Do(() =>
                 {

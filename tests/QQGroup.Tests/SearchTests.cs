@@ -19,20 +19,13 @@ namespace QQGroup.Tests
             return Field<List<TGroup>>("Group").ConvertAll((group) => group.Num);
         }
 
-        private static Step[] Search(string keyword, int big, int small, string mast, int range)
+        /// <summary>
+        /// Searches 3000 tables, long enough to act while the search runs.
+        /// </summary>
+        private Step[] LongSearch(Action act)
         {
-            return new Step[]
-            {
-                Do(() =>
-                {
-                    Field<TextBox>("Group_txt_KeyWord").Text = keyword;
-                    Field<ComboBox>("Group_cmb_BigClass").SelectedIndex = big;
-                    Field<ComboBox>("Group_cmb_SmallClass").SelectedIndex = small;
-                    Field<TextBox>("Group_txt_Mast").Text = mast;
-                    Field<ComboBox>("Group_cmb_Range").SelectedIndex = range;
-                    Click("Group_btn_StartSearch");
-                })
-            };
+            File.WriteAllLines(Path.Combine(DataDir, "tables.txt"), Enumerable.Range(1, 3000).Select((i) => "group_" + i));
+            return new Step[] { Loaded(), Search("游戏"), When(() => Field<Button>("Group_btn_StartSearch").Text == "停止", act) };
         }
 
         [Fact]
@@ -51,14 +44,14 @@ namespace QQGroup.Tests
                     Assert.Equal(3, bar.Value);
                 }),
                 // Both words, in the name only.
-                Search("编程 学习", 0, 0, "", 1),
+                Search("编程 学习", range: 1),
                 Answer("提取群 1 个"),
                 // Both words, in the name or the info.
-                Search("编程  学习", 0, 0, "", 0),
+                Search("编程  学习"),
                 Answer("提取群 2 个"),
-                Search("  ", 0, 0, "", 0),
+                Search("  "),
                 Answer("最少要输入一个关键词"),
-                Search("a b c d", 0, 0, "", 0),
+                Search("a b c d"),
                 Answer("关键词太多啦"),
                 Do(() => Assert.Equal(new long[] { 100101, 200204, 200201, 200201, 300304 }, Groups())),
                 Quit());
@@ -67,11 +60,8 @@ namespace QQGroup.Tests
         [Fact]
         public void StopEndsARunningSearch()
         {
-            File.WriteAllLines(Path.Combine(DataDir, "tables.txt"), Enumerable.Range(1, 3000).Select((i) => "group_" + i));
             Run(Paid,
-                Loaded(),
-                Search("游戏", 0, 0, "", 0),
-                When(() => Field<Button>("Group_btn_StartSearch").Text == "停止", () => Click("Group_btn_StartSearch")),
+                LongSearch(() => Click("Group_btn_StartSearch")),
                 Answer("提取完成"),
                 Do(() =>
                 {
@@ -85,11 +75,8 @@ namespace QQGroup.Tests
         [Fact]
         public void ATrialEndingDuringARunStopsItAndTheWindowGoesOn()
         {
-            File.WriteAllLines(Path.Combine(DataDir, "tables.txt"), Enumerable.Range(1, 3000).Select((i) => "group_" + i));
             Run(Paid,
-                Loaded(),
-                Search("游戏", 0, 0, "", 0),
-                When(() => Field<Button>("Group_btn_StartSearch").Text == "停止", () => Field<TUserInfo>("LoginUser").ExpTime = DateTime.Now.AddSeconds(-1)),
+                LongSearch(() => Field<TUserInfo>("LoginUser").ExpTime = DateTime.Now.AddSeconds(-1)),
                 Answer("您的使用时间已到，将禁用搜索和导出功能"),
                 Answer("提取完成"),
                 Do(() =>
@@ -108,7 +95,7 @@ namespace QQGroup.Tests
             Run(Paid,
                 Loaded(),
                 // 交流: 100101 and 300303 (group_1, group_3), 200201 (group_2), 300301.
-                Search("交流", 0, 0, "", 0),
+                Search("交流"),
                 Answer("提取群 4 个"),
                 Do(() =>
                 {

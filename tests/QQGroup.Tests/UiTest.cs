@@ -131,6 +131,22 @@ namespace QQGroup.Tests
         }
 
         /// <summary>
+        /// 开始搜索QQ群 with these settings (combo indices).
+        /// </summary>
+        protected static Step Search(string keyword, int big = 0, int small = 0, string mast = "", int range = 0)
+        {
+            return Do(() =>
+            {
+                Field<TextBox>("Group_txt_KeyWord").Text = keyword;
+                Field<ComboBox>("Group_cmb_BigClass").SelectedIndex = big;
+                Field<ComboBox>("Group_cmb_SmallClass").SelectedIndex = small;
+                Field<TextBox>("Group_txt_Mast").Text = mast;
+                Field<ComboBox>("Group_cmb_Range").SelectedIndex = range;
+                Click("Group_btn_StartSearch");
+            });
+        }
+
+        /// <summary>
         /// Waits for the main window to finish loading (the splash gone).
         /// </summary>
         protected static Step Loaded()

@@ -9,18 +9,6 @@ namespace QQGroup.Tests
     {
         private static readonly string[] Paid = { "20001", "654321" };
 
-        private static Step[] Search(string keyword)
-        {
-            return new Step[]
-            {
-                Do(() =>
-                {
-                    Field<TextBox>("Group_txt_KeyWord").Text = keyword;
-                    Click("Group_btn_StartSearch");
-                })
-            };
-        }
-
         [Fact]
         public void TheKeywordRankingListsTheSearchesMadeAndSearchesThePickedOne()
         {
