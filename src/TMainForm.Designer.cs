@@ -274,6 +274,7 @@ namespace QQGroup.AppMain
             this.Group_lv.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.Group_lv_ColumnClick);
             this.Group_lv.RetrieveVirtualItem += new System.Windows.Forms.RetrieveVirtualItemEventHandler(this.Group_lv_RetrieveVirtualItem);
             this.Group_lv.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Group_lv_MouseClick);
+            this.Group_lv.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.Group_lv_ItemCheck);
             // 
             // Group_ch_Check
             // 

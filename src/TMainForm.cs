@@ -763,6 +763,19 @@ namespace QQGroup.AppMain
         }
 
         /// <summary>
+        /// Under Mono a click on a row's checkbox raises ItemCheck instead of MouseClick, so the
+        /// new state is stored in TGroup.Selected here, then repainted.
+        /// </summary>
+        private void Group_lv_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (Group != null && e.Index > -1 && e.Index < Group.Count)
+            {
+                Group[e.Index].Selected = (e.NewValue == CheckState.Checked);
+                Group_lv.Invalidate();
+            }
+        }
+
+        /// <summary>
         /// 获取类项
         /// </summary>
         /// <param name="Superiors">上级</param>

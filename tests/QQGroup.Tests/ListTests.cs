@@ -110,6 +110,11 @@ namespace QQGroup.Tests
                     Rectangle row = list.Items[1].Bounds;
                     Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, row.Left + 5, row.Top + row.Height / 2, 0));
                     Assert.Equal(new[] { true, false, true, true }, selected());
+                    // Under Mono a click on the checkbox raises ItemCheck instead.
+                    Raise(list, "OnItemCheck", new ItemCheckEventArgs(1, CheckState.Checked, CheckState.Unchecked));
+                    Assert.Equal(new[] { true, true, true, true }, selected());
+                    Raise(list, "OnItemCheck", new ItemCheckEventArgs(1, CheckState.Unchecked, CheckState.Checked));
+                    Assert.Equal(new[] { true, false, true, true }, selected());
                     Click("Group_tsm_SelectInvert");
                     Assert.Equal(new[] { false, true, false, false }, selected());
                     Assert.Equal("√", header.Text);

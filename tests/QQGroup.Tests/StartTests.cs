@@ -21,7 +21,8 @@ namespace QQGroup.Tests
             System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-            // Read from this thread: the timer may not tick while the window loads.
+            // Read from this thread: the timer may not tick while the window loads. It may or may
+            // not catch the splash's first text, which LoadSomeData replaces at once.
             List<string> splash = new List<string>();
             bool loading = true;
             Thread watcher = new Thread(() =>
@@ -80,7 +81,7 @@ namespace QQGroup.Tests
                 Environment.SetEnvironmentVariable("PATH", path);
                 loading = false;
             }
-            Assert.Equal(new[] { "正在加载分组数据", "分组数据加载完成", "正在加载分类数据", "分类数据加载完成" }, splash.Take(4));
+            Assert.Equal(new[] { "正在加载分组数据", "分组数据加载完成", "正在加载分类数据", "分类数据加载完成" }, splash.SkipWhile((text) => text == "正在连接服务器").Take(4));
             Assert.Equal(new[] { "http://127.0.0.1:8421/", "http://127.0.0.1:8421/", "http://127.0.0.1:8421/dbVer.php", "http://127.0.0.1:8421/help" }, File.ReadAllLines(opened).OrderBy((line) => line, StringComparer.Ordinal));
             Assert.StartsWith("20001\t", ServerFile("signout.log"));
         }
