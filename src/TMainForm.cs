@@ -1022,6 +1022,7 @@ namespace QQGroup.AppMain
                         }
                         catch
                         {
+                            MsgBox.Show(MsgBox.MsgBoxType.Critical, this, "导入时出现错误。");
                         }
                         // Runs even if reading failed partway, so entries read before the error
                         // still appear.
@@ -1083,11 +1084,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = false;
                 Group_tsm_DuplicateFilter.Enabled = false;
                 Group_tsm_Clear.Enabled = false;
+                Group_tsm_SelectRemove.Enabled = false;
 
                 QQ_btn_StartSearch.Enabled = false;
                 QQ_tsm_Export.Enabled = false;
                 QQ_tsm_DuplicateFilter.Enabled = false;
                 QQ_tsm_Clear.Enabled = false;
+                QQ_tsm_SelectRemove.Enabled = false;
                 SetProgressBar(100, 0);
 
                 DateTime time = DateTime.Now;
@@ -1155,11 +1158,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = true;
                 Group_tsm_DuplicateFilter.Enabled = true;
                 Group_tsm_Clear.Enabled = true;
+                Group_tsm_SelectRemove.Enabled = true;
 
                 QQ_btn_StartSearch.Enabled = true;
                 QQ_tsm_Export.Enabled = true;
                 QQ_tsm_DuplicateFilter.Enabled = true;
                 QQ_tsm_Clear.Enabled = true;
+                QQ_tsm_SelectRemove.Enabled = true;
                 // Reports the elapsed seconds and the counts before and after filtering.
                 MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原群数据总数 {1} 个\n当前群数据总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.Group.Count));
             }
@@ -1225,7 +1230,7 @@ namespace QQGroup.AppMain
                     int cunrent = this.Group.Count;
                     int trueOutput = 0;
                     string Format;
-                    foreach (TGroup item in this.Group)
+                    foreach (TGroup item in this.Group.ToArray())
                     {
                         // Re-checked for every row, so an account downgraded during the export
                         // gets blank lines for the remaining rows.
@@ -1484,11 +1489,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = false;
                 Group_tsm_DuplicateFilter.Enabled = false;
                 Group_tsm_Clear.Enabled = false;
+                Group_tsm_SelectRemove.Enabled = false;
 
                 QQ_btn_StartSearch.Enabled = false;
                 QQ_tsm_Export.Enabled = false;
                 QQ_tsm_DuplicateFilter.Enabled = false;
                 QQ_tsm_Clear.Enabled = false;
+                QQ_tsm_SelectRemove.Enabled = false;
                 SetProgressBar(100, 0);
 
                 DateTime time = DateTime.Now;
@@ -1583,11 +1590,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = true;
                 Group_tsm_DuplicateFilter.Enabled = true;
                 Group_tsm_Clear.Enabled = true;
+                Group_tsm_SelectRemove.Enabled = true;
 
                 QQ_btn_StartSearch.Enabled = true;
                 QQ_tsm_Export.Enabled = true;
                 QQ_tsm_DuplicateFilter.Enabled = true;
                 QQ_tsm_Clear.Enabled = true;
+                QQ_tsm_SelectRemove.Enabled = true;
                 MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.QQ.Count));
             }
         }
@@ -1611,11 +1620,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = false;
                 Group_tsm_DuplicateFilter.Enabled = false;
                 Group_tsm_Clear.Enabled = false;
+                Group_tsm_SelectRemove.Enabled = false;
 
                 QQ_btn_StartSearch.Enabled = false;
                 QQ_tsm_Export.Enabled = false;
                 QQ_tsm_DuplicateFilter.Enabled = false;
                 QQ_tsm_Clear.Enabled = false;
+                QQ_tsm_SelectRemove.Enabled = false;
                 SetProgressBar(100, 0);
 
                 List<TTableItemByAll> DataTable = new List<TTableItemByAll>();
@@ -1680,11 +1691,13 @@ namespace QQGroup.AppMain
                 Group_tsm_Input.Enabled = true;
                 Group_tsm_DuplicateFilter.Enabled = true;
                 Group_tsm_Clear.Enabled = true;
+                Group_tsm_SelectRemove.Enabled = true;
 
                 QQ_btn_StartSearch.Enabled = true;
                 QQ_tsm_Export.Enabled = true;
                 QQ_tsm_DuplicateFilter.Enabled = true;
                 QQ_tsm_Clear.Enabled = true;
+                QQ_tsm_SelectRemove.Enabled = true;
                 MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.QQ.Count));
             }
         }
@@ -1749,7 +1762,7 @@ namespace QQGroup.AppMain
                     int cunrent = this.QQ.Count;
                     int trueOutput = 0;
                     string Format;
-                    foreach (TQQ item in this.QQ)
+                    foreach (TQQ item in this.QQ.ToArray())
                     {
                         if (LoginUser.UserType == UserTypeEnum.Pay && !string.IsNullOrEmpty(Variable.GlobalSettings.QQ_Text_Format))
                         {

@@ -53,6 +53,22 @@ namespace QQGroup.Tests
             });
         }
 
+        /// <summary>
+        /// Answers a filter's opening notice and notes whether the list's 删除 item can be clicked
+        /// while the filter walks the list.
+        /// </summary>
+        private Step AnswerAndSee(string words, string item, List<bool> seen)
+        {
+            Step answer = Answer(words);
+            return When(answer.Ready, () =>
+            {
+                // The box's handle goes once its message loop has ended, so the check runs in the
+                // filter's first Application.DoEvents.
+                Application.OpenForms.OfType<Form>().First((form) => form.Modal).HandleDestroyed += (sender, e) => Main.BeginInvoke(new Action(() => seen.Add(Field<ToolStripMenuItem>(item).Enabled)));
+                answer.Act();
+            });
+        }
+
         [Fact]
         public void EditsBothExportFormatsWhichOutliveARestart()
         {
@@ -142,12 +158,13 @@ namespace QQGroup.Tests
         [Fact]
         public void FiltersRepeatsKeepingTheFirstByBucket()
         {
+            List<bool> removable = new List<bool>();
             Run(Paid,
                 Loaded(),
                 // Buckets of 100000: 12345678 and 12399999 share 123, 12400000 is 124.
                 Import("12345678", "12400000", "12399999", "12345678", "100101"),
                 Do(() => Click("Group_tsm_DuplicateFilter")),
-                Answer("如列表中的群数据过多"),
+                AnswerAndSee("如列表中的群数据过多", "Group_tsm_SelectRemove", removable),
                 Answer("原群数据总数 5 个\n当前群数据总数 4 个"),
                 Do(() =>
                 {
@@ -163,12 +180,13 @@ namespace QQGroup.Tests
                 Do(() => Groups.ForEach((group) => group.Selected = group.Num == 200201)),
                 Extract(), Answer("提取QQ 4 个"),
                 Do(() => Click("QQ_tsm_DuplicateFilter_ByGroup")),
-                Answer("如列表中的QQ过多"),
+                AnswerAndSee("如列表中的QQ过多", "QQ_tsm_SelectRemove", removable),
                 Answer("原QQ总数 9 个\n当前QQ总数 9 个"),
                 Do(() => Click("QQ_tsm_DuplicateFilter_ByAll")),
-                Answer("如列表中的QQ过多"),
+                AnswerAndSee("如列表中的QQ过多", "QQ_tsm_SelectRemove", removable),
                 Answer("原QQ总数 9 个\n当前QQ总数 8 个"),
                 Do(() => Assert.Equal(new long[] { 10000001, 10000002, 10000003, 10000004, 10000005, 10000006, 10000007, 10000008 }, Members.Select((qq) => qq.Num))),
+                Do(() => Assert.Equal(new[] { false, false, false }, removable)),
                 Quit());
         }
 
