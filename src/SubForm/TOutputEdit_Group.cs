@@ -29,9 +29,9 @@ namespace QQGroup.AppMain.SubForm
 		private TextBox Text_txt_Preview;
 		private Label Text_lbl_Tip;
 		private Button Text_btn_InsertVar_Group;
-		private Button Text_btn_InsertVar_Age;
-		private Button Text_btn_InsertVar_Gender;
-		private Button Text_btn_InsertVar_Nick;
+		private Button Text_btn_InsertVar_Mast;
+		private Button Text_btn_InsertVar_Info;
+		private Button Text_btn_InsertVar_Name;
 		private Label Text_lbl_InsertVar;
 		private TabControl tab_Main;
 		private TabPage tbp_Text;
@@ -121,11 +121,11 @@ namespace QQGroup.AppMain.SubForm
 		{
 			Excel_dgv.Rows.Clear();
 			DataGridViewRow dataGridViewRow = null;
-			int num = 1;
+			int rowNumber = 1;
 			if (Excel_chk_AddHeader.Checked)
 			{
 				dataGridViewRow = new DataGridViewRow();
-				dataGridViewRow.HeaderCell.Value = Convert.ToString(num++);
+				dataGridViewRow.HeaderCell.Value = Convert.ToString(rowNumber++);
 				// Cells are appended in a fixed order and only for checked boxes, so an unchecked
 				// box shifts every later value one column left. For example, unchecking 昵称 puts 性别
 				// under column B.
@@ -174,7 +174,7 @@ namespace QQGroup.AppMain.SubForm
 				Excel_dgv.Rows.Add(dataGridViewRow);
 			}
 			dataGridViewRow = new DataGridViewRow();
-			dataGridViewRow.HeaderCell.Value = Convert.ToString(num++);
+			dataGridViewRow.HeaderCell.Value = Convert.ToString(rowNumber++);
 			if (Excel_chk_Include_QQ.Checked)
 			{
 				dataGridViewRow.Cells.Add(new DataGridViewTextBoxCell
@@ -219,7 +219,7 @@ namespace QQGroup.AppMain.SubForm
 			}
 			Excel_dgv.Rows.Add(dataGridViewRow);
 			dataGridViewRow = new DataGridViewRow();
-			dataGridViewRow.HeaderCell.Value = Convert.ToString(num++);
+			dataGridViewRow.HeaderCell.Value = Convert.ToString(rowNumber++);
 			if (Excel_chk_Include_QQ.Checked)
 			{
 				dataGridViewRow.Cells.Add(new DataGridViewTextBoxCell
@@ -263,16 +263,15 @@ namespace QQGroup.AppMain.SubForm
 				});
 			}
 			Excel_dgv.Rows.Add(dataGridViewRow);
-			// The condition is checked before each new row is built, and the add step then appends
-			// that row; the loop stops once Rows.Count reaches 8.
-			for (; Excel_dgv.Rows.Count < 8; Excel_dgv.Rows.Add(dataGridViewRow))
+			while (Excel_dgv.Rows.Count < 8)
 			{
 				dataGridViewRow = new DataGridViewRow();
-				dataGridViewRow.HeaderCell.Value = Convert.ToString(num++);
+				dataGridViewRow.HeaderCell.Value = Convert.ToString(rowNumber++);
 				dataGridViewRow.Cells.Add(new DataGridViewTextBoxCell
 				{
 					Value = ""
 				});
+				Excel_dgv.Rows.Add(dataGridViewRow);
 			}
 		}
 
@@ -291,7 +290,6 @@ namespace QQGroup.AppMain.SubForm
 		/// </summary>
 		private void InitializeComponent()
 		{
-			new ComponentResourceManager(typeof(TOutputEdit_Group));
 			Text_txt_FormatText = new TextBox();
 			btn_OK = new Button();
 			btn_Cancel = new Button();
@@ -300,9 +298,9 @@ namespace QQGroup.AppMain.SubForm
 			Text_txt_Preview = new TextBox();
 			Text_lbl_Tip = new Label();
 			Text_btn_InsertVar_Group = new Button();
-			Text_btn_InsertVar_Age = new Button();
-			Text_btn_InsertVar_Gender = new Button();
-			Text_btn_InsertVar_Nick = new Button();
+			Text_btn_InsertVar_Mast = new Button();
+			Text_btn_InsertVar_Info = new Button();
+			Text_btn_InsertVar_Name = new Button();
 			Text_lbl_InsertVar = new Label();
 			tab_Main = new TabControl();
 			tbp_Text = new TabPage();
@@ -376,30 +374,30 @@ namespace QQGroup.AppMain.SubForm
 			Text_btn_InsertVar_Group.Text = "群号";
 			Text_btn_InsertVar_Group.UseVisualStyleBackColor = true;
 			Text_btn_InsertVar_Group.Click += btn_InsertVar_Click;
-			Text_btn_InsertVar_Age.Location = new Point(218, 30);
-			Text_btn_InsertVar_Age.Name = "Text_btn_InsertVar_Age";
-			Text_btn_InsertVar_Age.Size = new Size(45, 20);
-			Text_btn_InsertVar_Age.TabIndex = 4;
-			Text_btn_InsertVar_Age.Tag = "{M}";
-			Text_btn_InsertVar_Age.Text = "成员";
-			Text_btn_InsertVar_Age.UseVisualStyleBackColor = true;
-			Text_btn_InsertVar_Age.Click += btn_InsertVar_Click;
-			Text_btn_InsertVar_Gender.Location = new Point(167, 30);
-			Text_btn_InsertVar_Gender.Name = "Text_btn_InsertVar_Gender";
-			Text_btn_InsertVar_Gender.Size = new Size(45, 20);
-			Text_btn_InsertVar_Gender.TabIndex = 3;
-			Text_btn_InsertVar_Gender.Tag = "{I}";
-			Text_btn_InsertVar_Gender.Text = "简介";
-			Text_btn_InsertVar_Gender.UseVisualStyleBackColor = true;
-			Text_btn_InsertVar_Gender.Click += btn_InsertVar_Click;
-			Text_btn_InsertVar_Nick.Location = new Point(116, 30);
-			Text_btn_InsertVar_Nick.Name = "Text_btn_InsertVar_Nick";
-			Text_btn_InsertVar_Nick.Size = new Size(45, 20);
-			Text_btn_InsertVar_Nick.TabIndex = 2;
-			Text_btn_InsertVar_Nick.Tag = "{N}";
-			Text_btn_InsertVar_Nick.Text = "名称";
-			Text_btn_InsertVar_Nick.UseVisualStyleBackColor = true;
-			Text_btn_InsertVar_Nick.Click += btn_InsertVar_Click;
+			Text_btn_InsertVar_Mast.Location = new Point(218, 30);
+			Text_btn_InsertVar_Mast.Name = "Text_btn_InsertVar_Mast";
+			Text_btn_InsertVar_Mast.Size = new Size(45, 20);
+			Text_btn_InsertVar_Mast.TabIndex = 4;
+			Text_btn_InsertVar_Mast.Tag = "{M}";
+			Text_btn_InsertVar_Mast.Text = "成员";
+			Text_btn_InsertVar_Mast.UseVisualStyleBackColor = true;
+			Text_btn_InsertVar_Mast.Click += btn_InsertVar_Click;
+			Text_btn_InsertVar_Info.Location = new Point(167, 30);
+			Text_btn_InsertVar_Info.Name = "Text_btn_InsertVar_Info";
+			Text_btn_InsertVar_Info.Size = new Size(45, 20);
+			Text_btn_InsertVar_Info.TabIndex = 3;
+			Text_btn_InsertVar_Info.Tag = "{I}";
+			Text_btn_InsertVar_Info.Text = "简介";
+			Text_btn_InsertVar_Info.UseVisualStyleBackColor = true;
+			Text_btn_InsertVar_Info.Click += btn_InsertVar_Click;
+			Text_btn_InsertVar_Name.Location = new Point(116, 30);
+			Text_btn_InsertVar_Name.Name = "Text_btn_InsertVar_Name";
+			Text_btn_InsertVar_Name.Size = new Size(45, 20);
+			Text_btn_InsertVar_Name.TabIndex = 2;
+			Text_btn_InsertVar_Name.Tag = "{N}";
+			Text_btn_InsertVar_Name.Text = "名称";
+			Text_btn_InsertVar_Name.UseVisualStyleBackColor = true;
+			Text_btn_InsertVar_Name.Click += btn_InsertVar_Click;
 			Text_lbl_InsertVar.Location = new Point(6, 30);
 			Text_lbl_InsertVar.Name = "Text_lbl_InsertVar";
 			Text_lbl_InsertVar.Size = new Size(53, 20);
@@ -418,11 +416,11 @@ namespace QQGroup.AppMain.SubForm
 			tbp_Text.Controls.Add(Text_lbl_InsertVar);
 			tbp_Text.Controls.Add(Text_lbl_FormatText);
 			tbp_Text.Controls.Add(Text_lbl_Preview);
-			tbp_Text.Controls.Add(Text_btn_InsertVar_Nick);
+			tbp_Text.Controls.Add(Text_btn_InsertVar_Name);
 			tbp_Text.Controls.Add(Text_txt_Preview);
-			tbp_Text.Controls.Add(Text_btn_InsertVar_Gender);
+			tbp_Text.Controls.Add(Text_btn_InsertVar_Info);
 			tbp_Text.Controls.Add(Text_lbl_Tip);
-			tbp_Text.Controls.Add(Text_btn_InsertVar_Age);
+			tbp_Text.Controls.Add(Text_btn_InsertVar_Mast);
 			tbp_Text.Controls.Add(Text_btn_InsertVar_Group);
 			tbp_Text.Location = new Point(4, 29);
 			tbp_Text.Name = "tbp_Text";
