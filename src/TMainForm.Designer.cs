@@ -464,7 +464,7 @@ namespace QQGroup.AppMain
             this.Group_cmb_BigClass.Name = "Group_cmb_BigClass";
             this.Group_cmb_BigClass.Size = new System.Drawing.Size(71, 20);
             this.Group_cmb_BigClass.TabIndex = 0;
-            this.Group_cmb_BigClass.SelectedIndexChanged += new System.EventHandler(this.Group_cmb_BigKind_SelectedIndexChanged);
+            this.Group_cmb_BigClass.SelectedIndexChanged += new System.EventHandler(this.Group_cmb_BigClass_SelectedIndexChanged);
             // 
             // Group_cmb_SmallClass
             // 

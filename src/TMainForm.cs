@@ -252,20 +252,20 @@ namespace QQGroup.AppMain
             // from GetClasss(item.ID), with an all entry of key -1 put first. Together with the
             // all-categories entry added above, key -1 therefore means no filter at both levels.
             List<TClass> bigClasss = GetClasss(-1);
-            List<TClass> tempClasss;
-            TClass_Big tempClass;
+            List<TClass> smallClasss;
+            TClass_Big bigClass;
             foreach (TClass item in bigClasss)
             {
-                tempClasss = GetClasss(item.ID);
+                smallClasss = GetClasss(item.ID);
                 // Inserted at index 0 so that the first item of every small combo means all
                 // subcategories.
-                tempClasss.Insert(0, new TClass() { ID = -1, Name = "全部", Superiors = -1 });
+                smallClasss.Insert(0, new TClass() { ID = -1, Name = "全部", Superiors = -1 });
 
-                tempClass = new TClass_Big()
+                bigClass = new TClass_Big()
                 {
                     Key = item.ID,
                     Name = item.Name,
-                    SmallClass = tempClasss.ConvertAll((t) =>
+                    SmallClass = smallClasss.ConvertAll((t) =>
                     {
                         return new TClass_Small()
                         {
@@ -274,7 +274,7 @@ namespace QQGroup.AppMain
                         };
                     }).ToArray()
                 };
-                Group_cmb_BigClass.Items.Add(tempClass);
+                Group_cmb_BigClass.Items.Add(bigClass);
             }
             // Moving the index from -1 to 0 raises SelectedIndexChanged, which fills the small
             // combo. The search click casts both selections, so both combos must hold a selected
@@ -321,49 +321,49 @@ namespace QQGroup.AppMain
         }
 
         /// <summary>
-        /// Wakes every second and re-validates the stored credentials with Check once more than
-        /// 600000000 ticks have passed since LastCheck, which is 60 seconds at 100 ns per tick. The
-        /// three failure replies show a message and end the application. Success copies the fresh
-        /// type and expiry into LoginUser and refreshes the status labels, and any other reply is
-        /// retried a minute later.
+        /// Wakes every second and re-validates the stored credentials with Check once more than a
+        /// minute of ticks (TimeSpan.TicksPerMinute) has passed since LastCheck. The three failure
+        /// replies show a message and end the application. Success copies the fresh type and
+        /// expiry into LoginUser and refreshes the status labels, and any other reply is retried a
+        /// minute later.
         /// </summary>
         private void CheckOnline()
         {
             long time;
-            TUserInfo temp;
-            string tempStr;
+            TUserInfo user;
+            string answer;
             while (true)
             {
                 time = DateTime.UtcNow.Ticks;
-                if (time - LastCheck > 600000000)
+                if (time - LastCheck > TimeSpan.TicksPerMinute)
                 {
                     // Stamped before the call, so a slow or failing Check still waits a full
                     // minute before the next attempt.
                     LastCheck = time;
-                    tempStr = Check(LoginUser.uid, LoginUser.Password, out temp);
-                    if (tempStr == "Not Find UID")
+                    answer = Check(LoginUser.uid, LoginUser.Password, out user);
+                    if (answer == "Not Find UID")
                     {
                         // MsgBox.Show blocks this thread until the user closes it, so the exit
                         // happens only after the message is acknowledged.
                         MsgBox.Show(MsgBox.MsgBoxType.Critical, this, "与服务器连接已被断开。请检查您的网络是否正常");
                         Application.Exit();
                     }
-                    else if (tempStr == "Password Error")
+                    else if (answer == "Password Error")
                     {
                         MsgBox.Show(MsgBox.MsgBoxType.Critical, this, "您的登录密码可能被修改或不正确，您被迫下线！如有疑问请与在线客服联系！");
                         Application.Exit();
                     }
-                    else if (tempStr == "Database connect error")
+                    else if (answer == "Database connect error")
                     {
                         MsgBox.Show(MsgBox.MsgBoxType.Critical, this, "数据库连接失败，请联系在线客服协助解决");
                         Application.Exit();
                     }
-                    else if (tempStr == "Success")
+                    else if (answer == "Success")
                     {
                         // A later ExpTime from the server is picked up by CheckExp and EnabledAll
                         // from here on.
-                        LoginUser.UserType = temp.UserType;
-                        LoginUser.ExpTime = temp.ExpTime;
+                        LoginUser.UserType = user.UserType;
+                        LoginUser.ExpTime = user.ExpTime;
 
                         status_UserType.Text = string.Format("账户类型：{0}", (LoginUser.UserType == UserTypeEnum.Test) ? "测试用户" : (LoginUser.UserType == UserTypeEnum.Member) ? "普通用户" : "收费用户");
                         status_ExpireTime.Text = string.Format("到期时间：{0}", LoginUser.ExpTime.ToString("yyyy-MM-dd"));
@@ -606,14 +606,14 @@ namespace QQGroup.AppMain
 
         /// <summary>
         /// Opens the keyword ranking window without blocking. Its OutKeyword event feeds a chosen
-        /// keyword back into KeyTopFrom_OutKeyword, and each click creates a new window and
+        /// keyword back into KeywordTop_OutKeyword, and each click creates a new window and
         /// subscription.
         /// </summary>
         private void menu_Top_Click(object sender, EventArgs e)
         {
-            SubForm.TKeywordTop Forms = new SubForm.TKeywordTop();
-            Forms.OutKeyword += new SubForm.TKeywordTop.DOutKeyword(KeyTopFrom_OutKeyword);
-            Forms.Show();
+            SubForm.TKeywordTop Form_KeywordTop = new SubForm.TKeywordTop();
+            Form_KeywordTop.OutKeyword += new SubForm.TKeywordTop.DOutKeyword(KeywordTop_OutKeyword);
+            Form_KeywordTop.Show();
         }
 
         /// <summary>
@@ -645,7 +645,7 @@ namespace QQGroup.AppMain
         /// show their idle captions, meaning no search is running. It then fills the keyword box
         /// and clicks the start button in code, taking the same path as a manual search.
         /// </summary>
-        private void KeyTopFrom_OutKeyword(string Keyword)
+        private void KeywordTop_OutKeyword(string Keyword)
         {
             // The captions double as run state, because ChangeRun switches a button to 停止 while
             // its manager runs.
@@ -686,29 +686,29 @@ namespace QQGroup.AppMain
         private void Group_lv_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
             int index = e.ItemIndex;
-            ListViewItem temp = new ListViewItem()
+            ListViewItem item = new ListViewItem()
             {
                 BackColor = (index % 2 == 1) ? Color.FromArgb(230, 245, 255) : Color.White
             };
             if (Group != null && Group.Count > 0 && index > -1 && index < Group.Count)
             {
-                temp.Checked = true;
-                temp.Checked = Group[index].Selected;
-                temp.SubItems.Add(Group[index].Num.ToString());
-                temp.SubItems.Add(Group[index].Name);
-                temp.SubItems.Add(Group[index].Info);
-                temp.SubItems.Add((Group[index].Mast >= 0) ? Group[index].Mast.ToString() : "");
+                item.Checked = true;
+                item.Checked = Group[index].Selected;
+                item.SubItems.Add(Group[index].Num.ToString());
+                item.SubItems.Add(Group[index].Name);
+                item.SubItems.Add(Group[index].Info);
+                item.SubItems.Add((Group[index].Mast >= 0) ? Group[index].Mast.ToString() : "");
             }
             else
             {
-                temp.Checked = false;
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
+                item.Checked = false;
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
             }
 
-            e.Item = temp;
+            e.Item = item;
         }
 
         /// <summary>
@@ -747,15 +747,15 @@ namespace QQGroup.AppMain
         /// </summary>
         private void Group_lv_MouseClick(object sender, MouseEventArgs e)
         {
-            ListViewItem temps = Group_lv.GetItemAt(e.X, e.Y);
-            if (temps != null)
+            ListViewItem item = Group_lv.GetItemAt(e.X, e.Y);
+            if (item != null)
             {
-                if (e.X < temps.Bounds.Left + 16)
+                if (e.X < item.Bounds.Left + 16)
                 {
-                    int index = temps.Index;
+                    int index = item.Index;
                     if (Group != null && index > -1 && index < Group.Count)
                     {
-                        Group[index].Selected = !temps.Checked;
+                        Group[index].Selected = !item.Checked;
                         Group_lv.Invalidate();
                     }
                 }
@@ -802,14 +802,14 @@ namespace QQGroup.AppMain
         /// selects its first item, normally the all entry with key -1. A missing selection or null
         /// array is caught and leaves the combo empty.
         /// </summary>
-        private void Group_cmb_BigKind_SelectedIndexChanged(object sender, EventArgs e)
+        private void Group_cmb_BigClass_SelectedIndexChanged(object sender, EventArgs e)
         {
             Group_cmb_SmallClass.Items.Clear();
 
             try
             {
-                TClass_Small[] temps = ((TClass_Big)Group_cmb_BigClass.SelectedItem).SmallClass;
-                foreach (TClass_Small item in temps)
+                TClass_Small[] smallClass = ((TClass_Big)Group_cmb_BigClass.SelectedItem).SmallClass;
+                foreach (TClass_Small item in smallClass)
                 {
                     Group_cmb_SmallClass.Items.Add(item);
                 }
@@ -982,35 +982,33 @@ namespace QQGroup.AppMain
                             // code page.
                             using (StreamReader stream = new StreamReader(fileName, Encoding.Default, true))
                             {
-                                string str;
+                                string line;
                                 long num;
-                                TGroup temp;
                                 while (!stream.EndOfStream)
                                 {
                                     try
                                     {
-                                        str = stream.ReadLine();
-                                        if (str != null)
+                                        line = stream.ReadLine();
+                                        if (line != null)
                                         {
-                                            str = str.Replace(" ", "");
-                                            str = str.Replace("\t", "");
-                                            str = str.Replace("　", "");
+                                            line = line.Replace(" ", "");
+                                            line = line.Replace("\t", "");
+                                            line = line.Replace("　", "");
 
                                             // For example, " 123 456 " becomes "123456" and is
                                             // accepted, while "99999" parses but is dropped by the
                                             // threshold.
-                                            num = Convert.ToInt64(str);
+                                            num = Convert.ToInt64(line);
                                             if (num > 100000)
                                             {
-                                                temp = new TGroup()
+                                                Group.Add(new TGroup()
                                                 {
                                                     Selected = true,
                                                     Num = num,
                                                     Name = "",
                                                     Info = "",
                                                     Mast = -1
-                                                };
-                                                Group.Add(temp);
+                                                });
                                             }
                                         }
                                     }
@@ -1094,12 +1092,12 @@ namespace QQGroup.AppMain
                 SetProgressBar(100, 0);
 
                 DateTime time = DateTime.Now;
-                int TempCount = this.Group.Count;
+                int OriginalCount = this.Group.Count;
 
                 List<TGroupTableItem> DataTable = new List<TGroupTableItem>();
                 int curcount = 0;
                 int index;
-                TGroupTableItem temps;
+                TGroupTableItem tableItem;
                 foreach (TGroup TempGroup in this.Group)
                 {
                     // For example, 12345678 and 12399999 both land in bucket 123, while 12400000
@@ -1121,31 +1119,31 @@ namespace QQGroup.AppMain
                     }
                     else
                     {
-                        temps = new TGroupTableItem
+                        tableItem = new TGroupTableItem
                         {
                             TableName = TableName
                         };
-                        temps.GroupList.Add(TempGroup);
-                        DataTable.Add(temps);
+                        tableItem.GroupList.Add(TempGroup);
+                        DataTable.Add(tableItem);
                     }
 
                     // Progress is updated and events pumped every 200 items. curcount * 100 /
-                    // TempCount runs from 0 toward 99, and TempCount is at least 1 here, so it
-                    // never divides by zero.
+                    // OriginalCount runs from 0 toward 99, and OriginalCount is at least 1 here, so
+                    // it never divides by zero.
                     if (curcount % 200 == 0)
                     {
-                        SetProgressBar(100, curcount * 100 / TempCount);
+                        SetProgressBar(100, curcount * 100 / OriginalCount);
                         Application.DoEvents();
                     }
                     curcount++;
                 }
 
                 this.Group.Clear();
-                foreach (TGroupTableItem item0 in DataTable)
+                foreach (TGroupTableItem table in DataTable)
                 {
-                    foreach (TGroup item1 in item0.GroupList)
+                    foreach (TGroup group in table.GroupList)
                     {
-                        this.Group.Add(item1);
+                        this.Group.Add(group);
                     }
                 }
                 DataTable.Clear();
@@ -1166,7 +1164,7 @@ namespace QQGroup.AppMain
                 QQ_tsm_Clear.Enabled = true;
                 QQ_tsm_SelectRemove.Enabled = true;
                 // Reports the elapsed seconds and the counts before and after filtering.
-                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原群数据总数 {1} 个\n当前群数据总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.Group.Count));
+                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原群数据总数 {1} 个\n当前群数据总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, OriginalCount, this.Group.Count));
             }
         }
 
@@ -1227,8 +1225,8 @@ namespace QQGroup.AppMain
             {
                 using (StreamWriter Stream = new StreamWriter(FullFileName, false, Encoding.UTF8))
                 {
-                    int cunrent = this.Group.Count;
-                    int trueOutput = 0;
+                    int total = this.Group.Count;
+                    int written = 0;
                     string Format;
                     foreach (TGroup item in this.Group.ToArray())
                     {
@@ -1247,14 +1245,14 @@ namespace QQGroup.AppMain
                         {
                             Stream.WriteLine("");
                         }
-                        // Progress every 200 rows. cunrent is at least 1 whenever the loop body
+                        // Progress every 200 rows. total is at least 1 whenever the loop body
                         // runs, so it never divides by zero.
-                        if (trueOutput % 200 == 0)
+                        if (written % 200 == 0)
                         {
-                            SetProgressBar(100, trueOutput * 100 / cunrent);
+                            SetProgressBar(100, written * 100 / total);
                             Application.DoEvents();
                         }
-                        trueOutput++;
+                        written++;
                     }
 
                     MsgBox.Show(MsgBox.MsgBoxType.Information, this, "导出完成！！！");
@@ -1283,29 +1281,29 @@ namespace QQGroup.AppMain
         private void QQ_lv_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
             int index = e.ItemIndex;
-            ListViewItem temp = new ListViewItem()
+            ListViewItem item = new ListViewItem()
             {
                 BackColor = (index % 2 == 1) ? Color.FromArgb(230, 245, 255) : Color.White
             };
             if (QQ != null && QQ.Count > 0 && e.ItemIndex > -1 && e.ItemIndex < QQ.Count)
             {
-                temp.Text = QQ[index].Num.ToString();
-                temp.SubItems.Add(QQ[index].Nick);
-                temp.SubItems.Add((QQ[index].Gender == GenderEnum.Male) ? "男" : (QQ[index].Gender == GenderEnum.Female) ? "女" : "未知");
-                temp.SubItems.Add(QQ[index].Age.ToString());
-                temp.SubItems.Add(QQ[index].GroupNum.ToString());
-                temp.SubItems.Add((QQ[index].Auth == AuthEnum.Founder) ? "群主" : (QQ[index].Auth == AuthEnum.Administrator) ? "管理员" : "成员");
+                item.Text = QQ[index].Num.ToString();
+                item.SubItems.Add(QQ[index].Nick);
+                item.SubItems.Add((QQ[index].Gender == GenderEnum.Male) ? "男" : (QQ[index].Gender == GenderEnum.Female) ? "女" : "未知");
+                item.SubItems.Add(QQ[index].Age.ToString());
+                item.SubItems.Add(QQ[index].GroupNum.ToString());
+                item.SubItems.Add((QQ[index].Auth == AuthEnum.Founder) ? "群主" : (QQ[index].Auth == AuthEnum.Administrator) ? "管理员" : "成员");
             }
             else
             {
-                temp.Text = "";
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
-                temp.SubItems.Add("");
+                item.Text = "";
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                item.SubItems.Add("");
             }
-            e.Item = temp;
+            e.Item = item;
         }
 
         /// <summary>
@@ -1499,13 +1497,13 @@ namespace QQGroup.AppMain
                 SetProgressBar(100, 0);
 
                 DateTime time = DateTime.Now;
-                int TempCount = this.QQ.Count;
+                int OriginalCount = this.QQ.Count;
 
                 List<TTableItemByGroup> DataTable = new List<TTableItemByGroup>();
                 int curcount = 0;
-                int index, index0;
-                TGroupItem temps;
-                TTableItemByGroup temps0;
+                int index, groupIndex;
+                TGroupItem groupItem;
+                TTableItemByGroup tableItem;
                 foreach (TQQ TempQQ in this.QQ)
                 {
                     long GroupNum = TempQQ.GroupNum;
@@ -1520,63 +1518,63 @@ namespace QQGroup.AppMain
                     });
                     if (index > -1)
                     {
-                        index0 = DataTable[index].List.FindIndex((Item) =>
+                        groupIndex = DataTable[index].List.FindIndex((Item) =>
                         {
                             return Item.Num == GroupNum;
                         });
-                        if (index0 > -1)
+                        if (groupIndex > -1)
                         {
-                            if (!DataTable[index].List[index0].List.Exists((Item) =>
+                            if (!DataTable[index].List[groupIndex].List.Exists((Item) =>
                             {
                                 return Item.Num == QQNum;
                             }))
                             {
-                                DataTable[index].List[index0].List.Add(TempQQ);
+                                DataTable[index].List[groupIndex].List.Add(TempQQ);
                             }
                         }
                         else
                         {
-                            temps = new TGroupItem
+                            groupItem = new TGroupItem
                             {
                                 Num = GroupNum
                             };
-                            temps.List.Add(TempQQ);
-                            DataTable[index].List.Add(temps);
+                            groupItem.List.Add(TempQQ);
+                            DataTable[index].List.Add(groupItem);
                         }
                     }
                     else
                     {
-                        temps = new TGroupItem
+                        groupItem = new TGroupItem
                         {
                             Num = GroupNum
                         };
-                        temps.List.Add(TempQQ);
+                        groupItem.List.Add(TempQQ);
 
-                        temps0 = new TTableItemByGroup
+                        tableItem = new TTableItemByGroup
                         {
                             Group = TableGroup
                         };
-                        temps0.List.Add(temps);
+                        tableItem.List.Add(groupItem);
 
-                        DataTable.Add(temps0);
+                        DataTable.Add(tableItem);
                     }
 
                     if (curcount % 200 == 0)
                     {
-                        SetProgressBar(100, curcount * 100 / TempCount);
+                        SetProgressBar(100, curcount * 100 / OriginalCount);
                         Application.DoEvents();
                     }
                     curcount++;
                 }
 
                 this.QQ.Clear();
-                foreach (TTableItemByGroup item0 in DataTable)
+                foreach (TTableItemByGroup table in DataTable)
                 {
-                    foreach (TGroupItem item1 in item0.List)
+                    foreach (TGroupItem group in table.List)
                     {
-                        foreach (TQQ item2 in item1.List)
+                        foreach (TQQ qq in group.List)
                         {
-                            this.QQ.Add(item2);
+                            this.QQ.Add(qq);
                         }
                     }
                 }
@@ -1597,7 +1595,7 @@ namespace QQGroup.AppMain
                 QQ_tsm_DuplicateFilter.Enabled = true;
                 QQ_tsm_Clear.Enabled = true;
                 QQ_tsm_SelectRemove.Enabled = true;
-                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.QQ.Count));
+                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, OriginalCount, this.QQ.Count));
             }
         }
 
@@ -1613,7 +1611,7 @@ namespace QQGroup.AppMain
                 MsgBox.Show(MsgBox.MsgBoxType.Information, this, "如列表中的QQ过多则过滤所耗的时间会很长，请耐心等待！！！");
 
                 DateTime time = DateTime.Now;
-                int TempCount = this.QQ.Count;
+                int OriginalCount = this.QQ.Count;
 
                 Group_btn_StartSearch.Enabled = false;
                 Group_tsm_Export.Enabled = false;
@@ -1632,7 +1630,7 @@ namespace QQGroup.AppMain
                 List<TTableItemByAll> DataTable = new List<TTableItemByAll>();
                 int curcount = 0;
                 int index;
-                TTableItemByAll temps;
+                TTableItemByAll tableItem;
                 foreach (TQQ TempQQ in this.QQ)
                 {
                     long QQNum = TempQQ.Num;
@@ -1657,28 +1655,28 @@ namespace QQGroup.AppMain
                     }
                     else
                     {
-                        temps = new TTableItemByAll
+                        tableItem = new TTableItemByAll
                         {
                             Group = TableGroup
                         };
-                        temps.List.Add(TempQQ);
-                        DataTable.Add(temps);
+                        tableItem.List.Add(TempQQ);
+                        DataTable.Add(tableItem);
                     }
 
                     if (curcount % 200 == 0)
                     {
-                        SetProgressBar(100, curcount * 100 / TempCount);
+                        SetProgressBar(100, curcount * 100 / OriginalCount);
                         Application.DoEvents();
                     }
                     curcount++;
                 }
 
                 this.QQ.Clear();
-                foreach (TTableItemByAll item0 in DataTable)
+                foreach (TTableItemByAll table in DataTable)
                 {
-                    foreach (TQQ item2 in item0.List)
+                    foreach (TQQ qq in table.List)
                     {
-                        this.QQ.Add(item2);
+                        this.QQ.Add(qq);
                     }
                 }
                 DataTable.Clear();
@@ -1698,7 +1696,7 @@ namespace QQGroup.AppMain
                 QQ_tsm_DuplicateFilter.Enabled = true;
                 QQ_tsm_Clear.Enabled = true;
                 QQ_tsm_SelectRemove.Enabled = true;
-                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, TempCount, this.QQ.Count));
+                MsgBox.Show(MsgBox.MsgBoxType.Information, this, string.Format("过滤完成。\n耗时 {0} 秒\n原QQ总数 {1} 个\n当前QQ总数 {2} 个", Time.TimeDiffMilli(time) / 1000d, OriginalCount, this.QQ.Count));
             }
         }
 
@@ -1759,8 +1757,8 @@ namespace QQGroup.AppMain
             {
                 using (StreamWriter Stream = new StreamWriter(FullFileName, false, Encoding.UTF8))
                 {
-                    int cunrent = this.QQ.Count;
-                    int trueOutput = 0;
+                    int total = this.QQ.Count;
+                    int written = 0;
                     string Format;
                     foreach (TQQ item in this.QQ.ToArray())
                     {
@@ -1779,12 +1777,12 @@ namespace QQGroup.AppMain
                         {
                             Stream.WriteLine("");
                         }
-                        if (trueOutput % 200 == 0)
+                        if (written % 200 == 0)
                         {
-                            SetProgressBar(100, trueOutput * 100 / cunrent);
+                            SetProgressBar(100, written * 100 / total);
                             Application.DoEvents();
                         }
-                        trueOutput++;
+                        written++;
                     }
 
                     MsgBox.Show(MsgBox.MsgBoxType.Information, this, "导出完成！！！");
@@ -1932,22 +1930,13 @@ namespace QQGroup.AppMain
 
                 QQ_rdo_ExtractedAll.Enabled = Enabled;
                 QQ_rdo_ExtractedConditional.Enabled = Enabled;
-                bool Temp;
-                // Temp is true only in conditional mode.
-                if (QQ_rdo_ExtractedAll.Checked)
-                {
-                    Temp = false;
-                }
-                else
-                {
-                    Temp = true;
-                }
-                QQ_cmb_Gender.Enabled = Temp;
-                QQ_txt_Age_Start.Enabled = Temp;
-                QQ_txt_Age_End.Enabled = Temp;
-                QQ_chk_Auth_Founder.Enabled = Temp;
-                QQ_chk_Auth_Administrator.Enabled = Temp;
-                QQ_chk_Auth_Member.Enabled = Temp;
+                bool conditional = !QQ_rdo_ExtractedAll.Checked;
+                QQ_cmb_Gender.Enabled = conditional;
+                QQ_txt_Age_Start.Enabled = conditional;
+                QQ_txt_Age_End.Enabled = conditional;
+                QQ_chk_Auth_Founder.Enabled = conditional;
+                QQ_chk_Auth_Administrator.Enabled = conditional;
+                QQ_chk_Auth_Member.Enabled = conditional;
                 QQ_btn_StartSearch.Enabled = Enabled;
 
                 QQ_tsm_SelectRemove.Enabled = Enabled;
@@ -2022,9 +2011,9 @@ namespace QQGroup.AppMain
         /// 55512345678 gives 5551234, then 1234. Different prefixes may share a bucket, and entries
         /// within it are compared by exact number.
         /// </summary>
-        private static int GetTableGroupByAll(long GroupNum)
+        private static int GetTableGroupByAll(long QQNum)
         {
-            string str = GroupNum.ToString();
+            string str = QQNum.ToString();
             if (str.Length < 5)
             {
                 return Convert.ToInt32(str) % 2000;
