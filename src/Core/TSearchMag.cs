@@ -31,8 +31,9 @@ namespace QQGroup.AppMain.Core
 
         /// <summary>
         /// Raises ChangeRun(true), then for each of Count items asks the server (Ask gives the
-        /// path, then names and values; the account is added) and hands the answer's data lines to Output, moving the bar. An answer
-        /// other than "Success" is shown with FailText and ends the run. ChangeRun(false) last.
+        /// path, then names and values; the account is added) and hands the answer's data lines
+        /// to Output, moving the bar. An answer other than "Success" is shown with FailText and
+        /// ends the run. ChangeRun(false) last.
         /// </summary>
         protected void Run(int Count, string FailText, Func<int, string[]> Ask, Action<int, string[]> Output)
         {
